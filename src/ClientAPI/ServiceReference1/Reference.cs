@@ -2,6 +2,18 @@ namespace ClientAPI.ServiceReference1 {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.gardavia.com/services/messaging")]
+    public class Message {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.gardavia.com/services/messaging")]
+    public class MessageCache {
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.1")]
     [GardaVia.Dotfuscator.ObfuscationAttributes.ObfuscationAttribute(Exclude=false, ApplyToMembers=true, Feature="trigger")]
     [GardaVia.Dotfuscator.ObfuscationAttributes.ObfuscationAttribute(ApplyToMembers=true, Feature="renaming")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

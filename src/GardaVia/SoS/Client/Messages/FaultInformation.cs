@@ -46,7 +46,7 @@ namespace GardaVia.SoS.Client.Messages
         {
             if (exception == null)
             {
-                throw new ArgumentException(Module.a("bŔĸ匤⮦ศ㲪곬殮袰ℲƳ룶㎸ᑺ쁼⽾⥀튂矄草祈Ḉ냌㜎搐", 15), Module.a("nŀĜ匞⮠ภ㲢곤殦解⁪Ƭɮ洰", 15));
+                throw new ArgumentException(Module.DecodeString("bŔĸ匤⮦ศ㲪곬殮袰ℲƳ룶㎸ᑺ쁼⽾⥀튂矄草祈Ḉ냌㜎搐", 15), Module.DecodeString("nŀĜ匞⮠ภ㲢곤殦解⁪Ƭɮ洰", 15));
             }
             this.typeName = exception.GetType().FullName;
             this.stackTrace = exception.StackTrace;
@@ -69,6 +69,7 @@ namespace GardaVia.SoS.Client.Messages
             proxy.Fault.Code = this.Code;
             proxy.Fault.StackTrace = this.StackTrace;
             proxy.Fault.TypeName = this.TypeName;
+            proxy.Fault.Message = this.Description;
         }
 
         protected virtual MessageProxies.FaultInformation CreateProxy() => 

@@ -1,0 +1,14 @@
+namespace GardaVia.Dotfuscator.ObfuscationAttributes
+{
+    using System;
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple=true, Inherited=false)]
+    public sealed class ObfuscationAttribute : Attribute
+    {
+        public bool Exclude { get; set; }
+
+        public bool ApplyToMembers { get; set; }
+
+        public string Feature { get; set; }
+    }
+}
