@@ -1,3 +1,4 @@
+// Plain stand-in for an obfuscation tool's marker attribute: it only holds the settings the classes give it.
 namespace GardaVia.Dotfuscator.ObfuscationAttributes
 {
     using System;
