@@ -6,18 +6,12 @@ internal class Module
         int mask = 0x6d0651e6 + key;
         for (int i = 0; i < chars.Length; i++)
         {
-            int position = i;
-            char[] target = chars;
-            int index = position;
-            short value = (short)chars[position];
+            short value = (short)chars[i];
             // The mask advances once per byte, so character i uses seed+key+2i for its low byte
             // and the next value for its high byte.
             byte low = (byte)(((value & 0xff) ^ mask++) & 0xff);
             byte high = (byte)(((value >> 8) ^ mask++) & 0xff);
-            byte swap = high;
-            high = low;
-            low = swap;
-            target[index] = (char)((high << 8) | low);
+            chars[i] = (char)((low << 8) | high);
         }
         // Interning makes equal decoded results share one instance.
         return string.Intern(new string(chars));
